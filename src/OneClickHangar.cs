@@ -80,8 +80,7 @@ namespace OneClickHangar
             // the host shows.
             _Version = Assembly.GetExecutingAssembly().GetName().Version.ToString();
             _VersionsSupported = FSVersionsSupported.FS9;
-            // Minimum host version as "major.minor.build". CheckHostVersion needs exactly three
-            // numeric parts.
+            // Minimum host version as "major.minor.build", compared part by part.
             _HostVersion = "1.50.01";
             _Silent = false;
             _RequiresProKey = false;
@@ -112,20 +111,13 @@ namespace OneClickHangar
         }
 
         /// <summary>
-        /// Packs each version into one int as major*10000 + minor*100 + build. For example,
-        /// "1.50.01" gives 15001, and host 1.52.3 gives 15203, so it passes. This only orders
-        /// correctly while minor and build stay below 100.
+        /// Compares the versions part by part: "1.50.01" is 1.50.1, so host 1.52.3 passes and
+        /// 1.49.150 does not. A host version with no build part, such as 1.50, is below 1.50.1.
         /// </summary>
         public bool CheckHostVersion(Version hostVersion)
         {
-            // Fewer than three parts throws IndexOutOfRangeException; a non-numeric part throws
-            // FormatException.
-            string[] arr = HostVersion.Split('.');
-            int min =  (Int32.Parse(arr[0]) * 10000) + (Int32.Parse(arr[1]) * 100) + Int32.Parse(arr[2]);
-            // If the host Version has no build part, Build is -1, which lowers the packed value by
-            // one.
-            int host =  (hostVersion.Major * 10000) + ( hostVersion.Minor * 100) + hostVersion.Build;
-            return host >= min;
+            // A non-numeric part of HostVersion throws FormatException.
+            return hostVersion >= new Version(HostVersion);
         }
 
         public void Dispose()

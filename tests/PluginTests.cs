@@ -21,5 +21,17 @@ namespace OneClickHangar.Tests
             Assert.Equal(Result.Cancelled, result.ReturnCode);
             Assert.Equal("No Project File Loaded", result.ReturnDescription);
         }
+
+        [Fact]
+        public void CheckHostVersionComparesPartByPart()
+        {
+            OneClickHangar plugin = new OneClickHangar();
+            Assert.True(plugin.CheckHostVersion(new Version(1, 50, 1)));
+            Assert.True(plugin.CheckHostVersion(new Version(1, 52, 3)));
+            Assert.False(plugin.CheckHostVersion(new Version(1, 49, 150)));
+            Assert.False(plugin.CheckHostVersion(new Version(0, 150, 1)));
+            Assert.False(plugin.CheckHostVersion(new Version(1, 49, 99)));
+            Assert.False(plugin.CheckHostVersion(new Version(1, 50)));
+        }
     }
 }
