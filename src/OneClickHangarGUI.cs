@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using ScruffyDuck.General.Messaging;
 
 namespace OneClickHangar
 {
@@ -26,6 +27,9 @@ namespace OneClickHangar
 
         private void OkButtonClick(object sender, EventArgs e)
         {
+            MessageArgs result = services.GenerateReport(outputFilePath.Text);
+            MessageBox.Show(this, result.Message, Text);
+            Close();
         }
 
         private void outputFilePath_TextChanged(object sender, EventArgs e)

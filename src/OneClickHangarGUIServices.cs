@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using ScruffyDuck.Flightsim.Enumerations;
@@ -44,9 +45,26 @@ namespace OneClickHangar
             }
         }
 
-        public MessageArgs GenerateReport()
+        /// <summary>
+        /// Writes the airport's parking spots to outputFilePath: a header line, then one line per
+        /// spot, numbers in the invariant culture.
+        /// </summary>
+        public MessageArgs GenerateReport(string outputFilePath)
         {
-            return new MessageArgs{Status = MessageType.NotImplemented, Message = "Not Set"};
+            using (StreamWriter writer = new StreamWriter(outputFilePath))
+            {
+                writer.WriteLine("Name,Number,Latitude,Longitude,Heading,Radius");
+                foreach (TaxiwayParking parking in airport.TaxiwayParkings)
+                {
+                    writer.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3},{4},{5}", parking.Name,
+                                                   parking.Number, parking.Latitude, parking.Longitude, parking.Heading, parking.Radius));
+                }
+            }
+            return new MessageArgs
+                    {
+                        Status = MessageType.Success,
+                        Message = "Wrote " + airport.TaxiwayParkings.Count + " parking spots to " + outputFilePath
+                    };
         }
 
         private void ExtractAirport()

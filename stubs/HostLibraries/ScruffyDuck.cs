@@ -28,6 +28,17 @@ namespace ScruffyDuck.Flightsim.Scenery.SceneryObject
         }
 
         public string ICAO { get; set; }
+        public List<TaxiwayParking> TaxiwayParkings { get; set; } = new List<TaxiwayParking>();
+    }
+
+    public class TaxiwayParking
+    {
+        public string Name { get; set; }
+        public int Number { get; set; }
+        public double Latitude { get; set; }
+        public double Longitude { get; set; }
+        public double Heading { get; set; }
+        public double Radius { get; set; }
     }
 }
 
@@ -41,7 +52,7 @@ namespace ScruffyDuck.Flightsim.Scenery.SceneryFile
 
 namespace ScruffyDuck.General.Messaging
 {
-    public enum MessageType { NotImplemented }
+    public enum MessageType { NotImplemented, Success }
 
     public class MessageArgs
     {
