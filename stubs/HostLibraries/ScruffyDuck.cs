@@ -52,7 +52,7 @@ namespace ScruffyDuck.Flightsim.Scenery.SceneryFile
 
 namespace ScruffyDuck.General.Messaging
 {
-    public enum MessageType { NotImplemented, Success }
+    public enum MessageType { Success }
 
     public class MessageArgs
     {
