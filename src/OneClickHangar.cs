@@ -137,9 +137,11 @@ namespace OneClickHangar
             {
                 return new ReturnArgs {ReturnCode = Result.Cancelled, ReturnDescription = "No Project File Loaded"};
             }
-           OneClickHangarGUI graph = new OneClickHangarGUI(SceneryFile);
-           // Modal. Execute reports Success however the dialog was closed.
-           graph.ShowDialog();
+           using (OneClickHangarGUI graph = new OneClickHangarGUI(SceneryFile))
+           {
+               // Modal. Execute reports Success however the dialog was closed.
+               graph.ShowDialog();
+           }
             return new ReturnArgs
                     {
                         ReturnCode = Result.Success,
