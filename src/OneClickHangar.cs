@@ -21,36 +21,36 @@ namespace OneClickHangar
         {
             add
             {
-                ProcessObjectDelegate _ProcessObjectEvent2;
-                ProcessObjectDelegate _ProcessObjectEvent3 = _ProcessObjectEvent;
+                ProcessObjectDelegate expected;
+                ProcessObjectDelegate current = _ProcessObjectEvent;
                 // Delegate.Combine builds a new immutable delegate. The CompareExchange only
                 // stores it if the field still holds the value that was read; otherwise the loop
                 // runs again with the fresh value.
                 do
                 {
-                    _ProcessObjectEvent2 = _ProcessObjectEvent3;
-                    ProcessObjectDelegate _ProcessObjectEvent4 =
-                        (ProcessObjectDelegate)Delegate.Combine(_ProcessObjectEvent2, value);
-                    _ProcessObjectEvent3 =
-                        System.Threading.Interlocked.CompareExchange(ref _ProcessObjectEvent, _ProcessObjectEvent4,
-                                                                     _ProcessObjectEvent2);
-                } while (_ProcessObjectEvent3 != _ProcessObjectEvent2);
+                    expected = current;
+                    ProcessObjectDelegate updated =
+                        (ProcessObjectDelegate)Delegate.Combine(expected, value);
+                    current =
+                        System.Threading.Interlocked.CompareExchange(ref _ProcessObjectEvent, updated,
+                                                                     expected);
+                } while (current != expected);
             }
             remove
             {
-                ProcessObjectDelegate _ProcessObjectEvent2;
-                ProcessObjectDelegate _ProcessObjectEvent3 = _ProcessObjectEvent;
+                ProcessObjectDelegate expected;
+                ProcessObjectDelegate current = _ProcessObjectEvent;
                 // Same retry loop as add. Delegate.Remove yields null when the last handler goes,
                 // which leaves the event empty.
                 do
                 {
-                    _ProcessObjectEvent2 = _ProcessObjectEvent3;
-                    ProcessObjectDelegate _ProcessObjectEvent4 =
-                        (ProcessObjectDelegate)Delegate.Remove(_ProcessObjectEvent2, value);
-                    _ProcessObjectEvent3 =
-                        System.Threading.Interlocked.CompareExchange(ref _ProcessObjectEvent, _ProcessObjectEvent4,
-                                                                     _ProcessObjectEvent2);
-                } while (_ProcessObjectEvent3 != _ProcessObjectEvent2);
+                    expected = current;
+                    ProcessObjectDelegate updated =
+                        (ProcessObjectDelegate)Delegate.Remove(expected, value);
+                    current =
+                        System.Threading.Interlocked.CompareExchange(ref _ProcessObjectEvent, updated,
+                                                                     expected);
+                } while (current != expected);
             }
         }
 
