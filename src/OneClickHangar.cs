@@ -137,10 +137,10 @@ namespace OneClickHangar
             {
                 return new ReturnArgs {ReturnCode = Result.Cancelled, ReturnDescription = "No Project File Loaded"};
             }
-           using (OneClickHangarGUI graph = new OneClickHangarGUI(SceneryFile))
+           using (OneClickHangarGUI dialog = new OneClickHangarGUI(SceneryFile))
            {
                // Modal. Execute reports Success however the dialog was closed.
-               graph.ShowDialog();
+               dialog.ShowDialog();
            }
             return new ReturnArgs
                     {
